@@ -42,8 +42,7 @@ public class PlayerDataManager : IPlayerData
         // same as an absent key.
         try
         {
-            T result = JsonUtility.FromJson<T>(str);        
-            return result;
+            return JsonUtility.FromJson<T>(str);
         }
         catch (Exception)
         {
