@@ -34,7 +34,7 @@ public class PlayerDataManager : IPlayerData
         // A missing key and a stored empty string both return default(T), so callers cannot tell
         // them apart.
         string str = PlayerPrefs.GetString(key, null);
-        if (System.String.IsNullOrEmpty(str))
+        if (string.IsNullOrEmpty(str))
         {
             return default(T);
         }
